@@ -1,0 +1,42 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class TamanhoTela : MonoBehaviour
+{  
+    public Text textoCarregando;
+
+
+    public void awake()
+    {
+    }
+    public void AumentarTela()
+    {
+    }
+    public void DiminuirTela()
+    {
+    }
+
+    public void TextoFazendoLogin()
+    {
+        textoCarregando.text = "Fazendo Login...";
+    }
+    public void TextoFazendoLogOff()
+    {
+        textoCarregando.text = "Fazendo Log Off...";
+    }
+    public void TextoCarregandoPainelLogin()
+    {
+        textoCarregando.text = "Carregando painel de login...";
+    }
+    public void TextoCarregandoPainelRegistro()
+    {
+        textoCarregando.text = "Carregando painel de registro...";
+    }
+
+    public void TextoCarregandoMundo()
+    {
+        textoCarregando.text = "Carregando mundo...";
+    }
+
+
+}
