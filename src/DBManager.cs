@@ -9,7 +9,7 @@ public static class DBManager
 	public static string pos_x;
 	public static string pos_y;
 	public static string pos_z;
-	public static string dificuldade;
+	public static string dificuldade = "0";
 	public static string minutos;
 	public static string segundos;
     public static string minutosAtual;

@@ -155,10 +155,10 @@ public class DialogoVelho2 : MonoBehaviour {
     }
     public void StartDialogue() {
         index = 0;
+        textComponent.text = string.Empty;
         StartCoroutine(TypeLine());
     }
     IEnumerator TypeLine() {
-        // textComponent is not cleared here; StartDialogue relies on the text already being empty.
         foreach(char c in lines[index].ToCharArray()) {
             textComponent.text += c;
             yield return new WaitForSeconds(textSpeed);

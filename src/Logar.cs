@@ -39,6 +39,10 @@ public class Logar : MonoBehaviour
             DBManager.segundos = www.text.Split('\t')[3];
             DBManager.minutos = www.text.Split('\t')[4];
             DBManager.terminou = www.text.Split('\t')[5];
+            DBManager.dinheiro = www.text.Split('\t')[6];
+            DBManager.pos_x = www.text.Split('\t')[7];
+            DBManager.pos_y = www.text.Split('\t')[8];
+            DBManager.pos_z = www.text.Split('\t')[9];
 
             //altera de cena para o jogo
             CarregadorScene.GetComponent<CarregarScene>().Carregar();

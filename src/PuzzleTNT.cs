@@ -34,9 +34,7 @@ public class PuzzleTNT : MonoBehaviour
         }else{
             E.SetActive(false);
         }
-        // This check does not look at Valor, so E by the door opens it before both TNT are
-        // collected.
-        if(Input.GetKeyDown(KeyCode.E) && Colidiu >= 1) {
+        if(Input.GetKeyDown(KeyCode.E) && Colidiu >= 1 && Valor == 2) {
             Porta.SetActive(false);
             TNT.SetActive(false);
             E.SetActive(false);

@@ -11,9 +11,11 @@ public class TamanhoTela : MonoBehaviour
     }
     public void AumentarTela()
     {
+        Screen.fullScreen = true;
     }
     public void DiminuirTela()
     {
+        Screen.fullScreen = false;
     }
 
     public void TextoFazendoLogin()

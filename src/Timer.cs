@@ -39,6 +39,11 @@ public class Timer : MonoBehaviour
     {
         RealTime = RealTime + Time.deltaTime;
         Segundos = (int) RealTime;
+         if(Segundos >= 60){
+             RealTime = 0;
+             Minutos = Minutos + 1;
+             Segundos = 0;
+         }
          // Pads one-digit values with a leading zero, so 5 seconds shows as "05".
          if (Segundos <= 9){
              Fs = "0";
@@ -49,12 +54,6 @@ public class Timer : MonoBehaviour
              Fm = "0";
          }else{
              Fm = "";
-         }
-         // At 60 the seconds go back to zero and a minute is added; this frame's text still shows
-         // 60 since Segundos was read before the reset.
-         if(Segundos >= 60){
-             RealTime = 0;
-             Minutos = Minutos + 1;
          }
 
         Cronometro.text = Fm + Minutos.ToString() + ":" + Fs + Segundos.ToString();

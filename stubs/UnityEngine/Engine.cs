@@ -38,13 +38,22 @@ namespace UnityEngine
             Input.axes[axisName] = value;
         }
 
-        public static void Frame(float seconds)
+        // One frame; the host's UI and physics events, if any, come after Start and before FixedUpdate.
+        public static void Frame(float seconds, Action events = null)
         {
             Time.deltaTime = seconds * Time.timeScale;
             Time.time += Time.deltaTime;
             GameObject[] live = objects.ToArray();
             Each(live, b => awoken.Add(b), "Awake", false);
             Each(live, b => started.Add(b), "Start", true);
+            try
+            {
+                events?.Invoke();
+            }
+            catch (Exception e)
+            {
+                Print(e);
+            }
             if (Time.timeScale > 0)
                 Each(live, b => true, "FixedUpdate", true);
             Each(live, b => true, "Update", true);
