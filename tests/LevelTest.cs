@@ -16,7 +16,9 @@ public class LevelTest : Play
     [Fact]
     public void PlayerWalksFacesAndJumpsOnceUntilLanding()
     {
-        Do("axis Horizontal -1", "wait 0.94", "axis Horizontal 0");
+        Do("axis Horizontal -1", "wait 0.94");
+        Assert.True(Get<Animator>("Player").GetBool("Andando"));
+        Do("axis Horizontal 0");
         Assert.Equal(-3, Position("Player").x, 1);
         Assert.Equal(-1, Find("Player").transform.right.x, 3);
         Rigidbody2D body = Get<Rigidbody2D>("Player");

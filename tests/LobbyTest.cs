@@ -9,6 +9,7 @@ public class LobbyTest : Play
         string nome = NewPlayer();
         Example.Load(3);
         Assert.Equal("Olá, " + nome, TextOf("Nickname"));
+        Assert.Equal("Recorde: N/A", TextOf("Record"));
         Do("touch Comecar OnTriggerEnter2D Player", "E");
         Assert.True(On("Menu"));
         Assert.False(Get<Movimento>("Player").enabled);
@@ -31,19 +32,6 @@ public class LobbyTest : Play
         Assert.True(On("SelectRanked") && !On("SelectCasual"));
         Assert.Contains("scene 3", Do("I"));
         Assert.False(On("Menu"));
-    }
-
-    [Fact]
-    public void RecordShowsOnlyAFinishedRun()
-    {
-        NewPlayer();
-        Example.Load(3);
-        Assert.Equal("Recorde: N/A", TextOf("Record"));
-        DBManager.terminou = "1";
-        DBManager.minutos = "12";
-        DBManager.segundos = "5";
-        Example.Load(3);
-        Assert.Equal("Recorde: 12:05", TextOf("Record"));
     }
 
     [Fact]

@@ -55,9 +55,8 @@ public class MenusTest : Play
         Assert.Contains("scene 1", Do("click Logar"));
         Example.Load(0);
         Assert.Contains("scene 2", Do("click Registrar"));
-        DBManager.nome = "ana";
-        Example.Load(0);
-        Assert.Equal("Logado como: ana", TextOf("playerDisplay"));
+        string nome = NewPlayer();
+        Assert.Equal("Logado como: " + nome, TextOf("playerDisplay"));
         Assert.True(On("Jogar") && On("Deslog") && !On("Logar") && !On("Registrar"));
         Assert.Contains("scene 0", Do("click Deslog"));
         Assert.False(DBManager.LoggedIn);
@@ -88,9 +87,11 @@ public class MenusTest : Play
         Example.Load(1);
         Do("click CarregadorScene LoadScene 2", "wait 0.5");
         Assert.True(On("LoaderUI") && On("NewCanvas") && !On("OldCanvas"));
-        Assert.InRange(Get<Slider>("progressSlider").value, 0.4f, 0.6f);
+        Slider bar = Get<Slider>("progressSlider");
+        Assert.InRange(bar.value, 0.4f, 0.6f);
         Assert.Contains("scene 2", Do("wait 0.5"));
-        DBManager.nome = "ana";
+        Assert.Equal(1, bar.value);
+        NewPlayer();
         Example.Load(1);
         Assert.Contains("scene 0", Do("click CarregadorScene Deslog", "wait 1"));
         Assert.False(DBManager.LoggedIn);
