@@ -44,6 +44,7 @@ public static partial class Example
         if (words.Length == 0)
             return;
         Dictionary<Object, string> before = Snapshot();
+        string settings = Settings();
         built = false;
         float seconds = Step;
         Action events = null;
@@ -65,7 +66,11 @@ public static partial class Example
             before.Clear();
         }
         Print(before, built ? null : Engine.objects);
+        if (Settings() != settings)
+            Console.WriteLine(Settings());
     }
+
+    static string Settings() => $"timeScale {Time.timeScale}, fullScreen {Screen.fullScreen}, targetFrameRate {Application.targetFrameRate}, vSyncCount {QualitySettings.vSyncCount}";
 
     // Does what one command asks, the UI and physics events inside the frame, and answers how long to run frames for.
     static float Command(string[] words, out Action events)

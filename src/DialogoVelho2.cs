@@ -155,6 +155,7 @@ public class DialogoVelho2 : MonoBehaviour {
     }
     public void StartDialogue() {
         index = 0;
+        StopAllCoroutines();
         textComponent.text = string.Empty;
         StartCoroutine(TypeLine());
     }

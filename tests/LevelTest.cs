@@ -153,11 +153,11 @@ public class LevelTest : Play
     [Fact]
     public void TalkingAgainAfterClosingStartsWithTheFirstLine()
     {
-        Do("touch Player OnTriggerEnter2D ColVeio", "E", "wait 1", "click Player FecharDialogo");
+        Do("touch Player OnTriggerEnter2D ColVeio", "E", "wait 0.2", "click Player FecharDialogo");
         Assert.False(On("Dialogo"));
         Assert.True(Get<Movimento>("Player").enabled && Get<Ataque>("Player").enabled);
-        Do("E");
-        Assert.Equal("O", TextOf("textComponent"));
+        Do("E", "wait 0.1");
+        Assert.Equal("Olá", TextOf("textComponent"));
     }
 
     [Fact]
