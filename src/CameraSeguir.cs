@@ -30,7 +30,7 @@ public class CameraSeguir : MonoBehaviour
 
         Vector3 limit = new Vector3(Mathf.Clamp(targetPos.x, minValue_x, maxValue_x), Mathf.Clamp(targetPos.y, minValue_y, maxValue_y), Mathf.Clamp(targetPos.z, minValue_z, maxValue_z));
 
-        Vector3 smoothPos = Vector3.Lerp(transform.position, limit, FollowSpeed * Time.fixedDeltaTime);
+        Vector3 smoothPos = Vector3.Lerp(transform.position, limit, FollowSpeed * Time.deltaTime);
 
         //seguir o player x parte a posição do offset(seguindo os limites projetados)
         transform.position = smoothPos;

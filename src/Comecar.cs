@@ -32,6 +32,13 @@ public class Comecar : MonoBehaviour
         Segundos = int.Parse(DBManager.segundos);
         terminouu = int.Parse(DBManager.terminou);
 
+        if (Segundos >= 60)
+        {
+            RealTime = 0;
+            Minutos++;
+            Segundos -= 60;
+        }
+
         if (Segundos <= 9)
         {
             Fs = "0";
@@ -49,13 +56,6 @@ public class Comecar : MonoBehaviour
         {
             Fm = "";
         }
-
-        if (Segundos >= 60)
-        {
-            RealTime = 0;
-            Minutos++;
-        }
-
 
         if (terminouu == 1)
         {

@@ -16,12 +16,20 @@ public class Final : MonoBehaviour
     {
         WWWForm form = new WWWForm();
         form.AddField("nome", DBManager.nome);
-        WWW www = new WWW("http://localhost/GameServer/carregardados.php", form);
+        using WWW www = new WWW("http://localhost/GameServer/carregardados.php", form);
         yield return www;
-        DBManager.segundos = www.text.Split('\t')[1];
-        DBManager.minutos = www.text.Split('\t')[2];
-        DBManager.terminou = www.text.Split('\t')[3];
-        DBManager.VezesZerou = www.text.Split('\t')[4];
+        //sem resposta ou com erro, o lobby mostra os dados que ja tinha
+        if (string.IsNullOrEmpty(www.error) && www.text.Split('\t').Length > 4)
+        {
+            DBManager.segundos = www.text.Split('\t')[1];
+            DBManager.minutos = www.text.Split('\t')[2];
+            DBManager.terminou = www.text.Split('\t')[3];
+            DBManager.VezesZerou = www.text.Split('\t')[4];
+        }
+        else
+        {
+            Debug.Log(www.error ?? www.text);
+        }
 
         SceneManager.LoadScene(3);
     }

@@ -14,7 +14,7 @@ public class InputTab : MonoBehaviour {
 
     void Update()
     {
-        if (Input.GetKeyDown(KeyCode.Tab) )
+        if (Input.GetKeyDown(KeyCode.Tab) && system.currentSelectedGameObject != null)
         {
             Selectable next = system.currentSelectedGameObject.GetComponent<Selectable>().FindSelectableOnDown();
 

@@ -80,7 +80,14 @@ public class InteractHUD : MonoBehaviour
         form.AddField("pos_z", posi_z);
         WWW www = new WWW("http://localhost/GameServer/salvarstatus.php", form);
         yield return www;
-        Debug.Log(www.text.Split('\t')[1]);
+        if (string.IsNullOrEmpty(www.error) && www.text.Contains("\t"))
+        {
+            Debug.Log(www.text.Split('\t')[1]);
+        }
+        else
+        {
+            Debug.Log(www.error ?? www.text);
+        }
     }
 
 

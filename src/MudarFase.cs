@@ -54,8 +54,12 @@ public class MudarFase : MonoBehaviour
         WWW www = new WWW("http://localhost/GameServer/salvarstatus.php", form);
         yield return www;
         SceneManager.LoadScene(fase);
-        // Reads the second tab-separated field of the reply; a reply with no tab throws here,
-        // after the scene load has started.
-        Debug.Log(www.text.Split('\t')[1]);
+        // Logs the second tab-separated field of the reply; a failed request or a reply with no tab
+        // is logged whole.
+        if(string.IsNullOrEmpty(www.error) && www.text.Contains("\t")){
+            Debug.Log(www.text.Split('\t')[1]);
+        } else{
+            Debug.Log(www.error ?? www.text);
+        }
     }
 }

@@ -46,6 +46,16 @@ public class LobbyTest : Play
     }
 
     [Fact]
+    public void TheEndLoadsTheLobbyWhenTheServerAnswersAnError()
+    {
+        NewPlayer();
+        Example.Load(5);
+        DBManager.nome = NewName(); // an account the server doesn't hold, as after it restarts
+        Assert.Contains("scene 3", Do("click Final CarregarDados"));
+        Assert.Equal("Recorde: N/A", TextOf("Record"));
+    }
+
+    [Fact]
     public void ExitWithoutSalvarLoadsAtOnce()
     {
         NewPlayer();

@@ -81,24 +81,34 @@ namespace UnityEngine
         public void AddField(string fieldName, int i) => AddField(fieldName, i.ToString());
     }
 
-    // Posts the form for real; the reply is in by the time the coroutine that yields it goes on.
-    public class WWW
+    // Posts the form for real; the reply is in by the time the coroutine that yields it goes on. error says why
+    // it failed (nothing answered, or an HTTP error status), else it is null; Dispose releases the reply.
+    public class WWW : System.IDisposable
     {
         static readonly System.Net.Http.HttpClient client = new System.Net.Http.HttpClient();
+        readonly System.Net.Http.HttpResponseMessage response;
 
         public WWW(string url, WWWForm form)
         {
             try
             {
-                text = client.PostAsync(url, new System.Net.Http.FormUrlEncodedContent(form.fields)).Result.Content.ReadAsStringAsync().Result;
+                response = client.PostAsync(url, new System.Net.Http.FormUrlEncodedContent(form.fields)).Result;
+                text = response.Content.ReadAsStringAsync().Result;
+                if (!response.IsSuccessStatusCode)
+                    error = (int)response.StatusCode + " " + response.ReasonPhrase;
             }
-            catch (System.AggregateException)
+            catch (System.AggregateException e)
             {
                 text = "";
+                error = e.InnerException.Message;
             }
         }
 
         public string text { get; }
+
+        public string error { get; }
+
+        public void Dispose() => response?.Dispose();
     }
 }
 
