@@ -78,7 +78,7 @@ public class InteractHUD : MonoBehaviour
         form.AddField("pos_x", posi_x);
         form.AddField("pos_y", posi_y);
         form.AddField("pos_z", posi_z);
-        WWW www = new WWW("http://localhost/GameServer/salvarstatus.php", form);
+        using WWW www = new WWW("http://localhost/GameServer/salvarstatus.php", form);
         yield return www;
         if (string.IsNullOrEmpty(www.error) && www.text.Contains("\t"))
         {

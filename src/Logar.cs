@@ -27,7 +27,7 @@ public class Logar : MonoBehaviour
         form.AddField("senha", senhaField.text);
         
         //link do arquivo PHP no servidor
-        WWW www = new WWW("http://localhost/GameServer/logar.php", form);
+        using WWW www = new WWW("http://localhost/GameServer/logar.php", form);
         yield return www;
 
         //o servidor retorna 0 para login durante a jogatina, e 2 para tela de login incorreto

@@ -51,7 +51,7 @@ public class MudarFase : MonoBehaviour
         form.AddField("segundosAtual", SegundosAtual);
         form.AddField("minutosAntes", MinutosAntes);
         form.AddField("segundosAntes", SegundosAntes);
-        WWW www = new WWW("http://localhost/GameServer/salvarstatus.php", form);
+        using WWW www = new WWW("http://localhost/GameServer/salvarstatus.php", form);
         yield return www;
         SceneManager.LoadScene(fase);
         // Logs the second tab-separated field of the reply; a failed request or a reply with no tab

@@ -42,7 +42,7 @@ public class Registrar : MonoBehaviour
         form.AddField("senha", senhaField.text);
 
         //link do arquivo registrar.php por http
-        WWW www = new WWW("http://localhost/GameServer/registrar.php", form);
+        using WWW www = new WWW("http://localhost/GameServer/registrar.php", form);
         yield return www;
 
         //5 possíveis respostas do Servidor
